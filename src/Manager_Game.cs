@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Manager_Game : MonoBehaviour {
+	public int score;
+}
