@@ -926,7 +926,7 @@ public class AchievementsMenuController : MonoBehaviour
 
             PlayerPrefs.SetInt("TotalPurchasedGiftBoxes", PlayerPrefs.GetInt("TotalPurchasedGiftBoxes", 0) + 1);
 
-            PlayerPrefs.SetInt("CompletedMissionsUsed", PlayerPrefs.GetInt("MissionNumber", 1) + 1);
+            PlayerPrefs.SetInt("MissionNumber", PlayerPrefs.GetInt("MissionNumber", 1) + 1);
 
             // The score value goes up by 1 per press, so reaching the first score tier takes 20000
             // presses.
