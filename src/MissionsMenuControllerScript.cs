@@ -955,7 +955,6 @@ public class MissionsMenuControllerScript : MonoBehaviour {
             // same frame, so the completion texts are what ends up on screen.
             if ((PlayerPrefs.GetInt("Mission29Task1", 0) == 1) && (PlayerPrefs.GetInt("Mission29Task2", 0) == 1) && (PlayerPrefs.GetInt("Mission29Task3", 0) == 1))
             {
-                PlayerPrefs.SetInt("MissionNumber", 30);
                 // The three task labels and the title are replaced by completion texts. The three
                 // ticks stay on because all three flags are 1.
                 TaskField1.text = "All Missions Completed";
