@@ -90,11 +90,6 @@ namespace UnityEngine
 			return component;
 		}
 
-		public T AddComponent<T> () where T : Component
-		{
-			return (T)AddComponent (typeof (T));
-		}
-
 		// Calls the method on every behaviour of this object and its active children; a missing receiver is no error.
 		public void BroadcastMessage (string methodName, SendMessageOptions options)
 		{

@@ -9,7 +9,7 @@ namespace UnityEngine
 	public static class PlayerLoop
 	{
 		// Game time a frame takes; a power of two keeps Time.time exact.
-		public const float Step = 1f / 32;
+		const float Step = 1f / 32;
 
 		class Routine
 		{
