@@ -32,7 +32,7 @@ public static class Player
 				Wire (unwired);
 			switch (words [0]) {
 			case "object":
-				var made = Find (words [1]) ?? Make (words [1]);
+				var made = Make (words [1]);
 				foreach (var name in words.Skip (2))
 					unwired.Enqueue (made.AddComponent (types.First (t => t.Name == name && typeof (Component).IsAssignableFrom (t))));
 				break;
@@ -128,12 +128,16 @@ public static class Player
 		return PlayerLoop.Objects ().FirstOrDefault (go => PathOf (go) == path);
 	}
 
+	// The object at that path, made with its missing parents if it isn't there yet.
 	static GameObject Make (string path)
 	{
+		var found = Find (path);
+		if (found != null)
+			return found;
 		var slash = path.LastIndexOf ('/');
 		var made = new GameObject (path.Substring (slash + 1));
 		if (slash >= 0)
-			made.transform.SetParent ((Find (path.Substring (0, slash)) ?? Make (path.Substring (0, slash))).transform, false);
+			made.transform.SetParent (Make (path.Substring (0, slash)).transform, false);
 		return made;
 	}
 
