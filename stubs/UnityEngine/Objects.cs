@@ -74,7 +74,7 @@ namespace UnityEngine
 		// Active objects only, this one first, then its children depth first.
 		public T[] GetComponentsInChildren<T> ()
 		{
-			return ActiveTree ().SelectMany (go => go.components.OfType<T> ()).ToArray ();
+			return Tree (true).SelectMany (go => go.components.OfType<T> ()).ToArray ();
 		}
 
 		public T GetComponentInChildren<T> ()
@@ -102,14 +102,12 @@ namespace UnityEngine
 			return PlayerLoop.ActiveObjects ().FirstOrDefault (go => go.name == name);
 		}
 
-		internal IEnumerable<GameObject> Tree ()
+		// This object, then its children depth first; with activeOnly, inactive objects and all below them are left out.
+		internal IEnumerable<GameObject> Tree (bool activeOnly)
 		{
-			return new[] { this }.Concat (transform.children.SelectMany (child => child.gameObject.Tree ()));
-		}
-
-		internal IEnumerable<GameObject> ActiveTree ()
-		{
-			return active ? new[] { this }.Concat (transform.children.SelectMany (child => child.gameObject.ActiveTree ())) : Enumerable.Empty<GameObject> ();
+			if (activeOnly && !active)
+				return Enumerable.Empty<GameObject> ();
+			return new[] { this }.Concat (transform.children.SelectMany (child => child.gameObject.Tree (activeOnly)));
 		}
 
 		internal GameObject Copy ()

@@ -26,12 +26,12 @@ namespace UnityEngine
 		// Every object of the scene, children after their parent.
 		public static IEnumerable<GameObject> Objects ()
 		{
-			return roots.ToList ().SelectMany (root => root.Tree ());
+			return roots.ToList ().SelectMany (root => root.Tree (false));
 		}
 
 		internal static IEnumerable<GameObject> ActiveObjects ()
 		{
-			return roots.ToList ().SelectMany (root => root.ActiveTree ());
+			return roots.ToList ().SelectMany (root => root.Tree (true));
 		}
 
 		// Start once for each behaviour of an active object, then Update, then the coroutines that are due.
