@@ -28,39 +28,38 @@ public class MissionsMenuControllerScript : MonoBehaviour {
 	
 	/// <summary>
 	/// Turns stored purchase totals into task flags each time the menu starts. Each flag is written
-	/// only when the total equals that exact count at this moment. For example, a gift box total of
-	/// 2 sets only "Mission6Task3". If the total goes from 1 to 3 between two visits, the count-2
-	/// flag is never written by this method. Flags already written stay at 1, so running this again
-	/// is harmless.
+	/// once the total has reached its count. For example, a gift box total of 2 sets "Mission4Task3"
+	/// and "Mission6Task3", even if the total went from 0 to 2 between two visits. Flags already
+	/// written stay at 1, so running this again is harmless.
 	/// </summary>
 	void Start () {
         // Gift box totals 1 to 5 map to tasks in missions 4, 6, 10, 15 and 19, whose texts ask for
         // that many gift boxes. The flag can be set long before that mission is current, and it is
         // ticked once the mission comes up.
-        if (PlayerPrefs.GetInt("TotalPurchasedGiftBoxes", 0) == 1) {
+        if (PlayerPrefs.GetInt("TotalPurchasedGiftBoxes", 0) >= 1) {
             PlayerPrefs.SetInt("Mission4Task3", 1);
         }
-        if (PlayerPrefs.GetInt("TotalPurchasedGiftBoxes", 0) == 2) {
+        if (PlayerPrefs.GetInt("TotalPurchasedGiftBoxes", 0) >= 2) {
             PlayerPrefs.SetInt("Mission6Task3", 1);
         }
-        if (PlayerPrefs.GetInt("TotalPurchasedGiftBoxes", 0) == 3) {
+        if (PlayerPrefs.GetInt("TotalPurchasedGiftBoxes", 0) >= 3) {
             PlayerPrefs.SetInt("Mission10Task2", 1);
         }
-        if (PlayerPrefs.GetInt("TotalPurchasedGiftBoxes", 0) == 4) {
+        if (PlayerPrefs.GetInt("TotalPurchasedGiftBoxes", 0) >= 4) {
             PlayerPrefs.SetInt("Mission15Task3", 1);
         }
-        if (PlayerPrefs.GetInt("TotalPurchasedGiftBoxes", 0) == 5) {
+        if (PlayerPrefs.GetInt("TotalPurchasedGiftBoxes", 0) >= 5) {
             PlayerPrefs.SetInt("Mission19Task1", 1);
         }
-        // Only a shield total of exactly 1 credits Mission 10 task 1.
-        if (PlayerPrefs.GetInt("TotalPurchasedShields", 0) == 1) {
+        // A shield total of 1 or more credits Mission 10 task 1.
+        if (PlayerPrefs.GetInt("TotalPurchasedShields", 0) >= 1) {
             PlayerPrefs.SetInt("Mission10Task1", 1);
         }
         // Mega headstart totals 1 and 2 credit Mission 9 task 3 and Mission 12 task 2.
-        if (PlayerPrefs.GetInt("TotalPurchasedMegaHeadStarts", 0) == 1) {
+        if (PlayerPrefs.GetInt("TotalPurchasedMegaHeadStarts", 0) >= 1) {
             PlayerPrefs.SetInt("Mission9Task3", 1);
         }
-        if (PlayerPrefs.GetInt("TotalPurchasedMegaHeadStarts", 0) == 2) {
+        if (PlayerPrefs.GetInt("TotalPurchasedMegaHeadStarts", 0) >= 2) {
             PlayerPrefs.SetInt("Mission12Task2", 1);
         }
     }
@@ -189,7 +188,7 @@ public class MissionsMenuControllerScript : MonoBehaviour {
                 TaskTick3.SetActive(false);
             }
         }
-        // "Mission4Task3" is set from Start when exactly one gift box has been bought.
+        // "Mission4Task3" is set from Start once at least one gift box has been bought.
         if (MissionNumber == 4) {
             MissionNumberText.text = "Mission 4";
             TaskField1.text = "use Six shield";
@@ -248,7 +247,7 @@ public class MissionsMenuControllerScript : MonoBehaviour {
                 TaskTick3.SetActive(false);
             }
         }
-        // "Mission6Task3" comes from Start at a gift box total of exactly 2.
+        // "Mission6Task3" comes from Start at a gift box total of 2 or more.
         if (MissionNumber == 6) {
             MissionNumberText.text = "Mission 6";
             TaskField1.text = "Jump 10 times";
@@ -336,7 +335,7 @@ public class MissionsMenuControllerScript : MonoBehaviour {
                 TaskTick3.SetActive(false);
             }
         }
-        // "Mission9Task3" comes from Start at a mega headstart total of exactly 1.
+        // "Mission9Task3" comes from Start at a mega headstart total of 1 or more.
         if (MissionNumber == 9) {
             MissionNumberText.text = "Mission 9";
             TaskField1.text = "Use ten score booster ";
@@ -366,8 +365,8 @@ public class MissionsMenuControllerScript : MonoBehaviour {
                 TaskTick3.SetActive(false);
             }
         }
-        // Task 1 comes from the shield total being exactly 1, and task 2 from the gift box total
-        // being exactly 3. The task texts state other amounts, but the flags follow the counts
+        // Task 1 comes from the shield total reaching 1, and task 2 from the gift box total
+        // reaching 3. The task texts state other amounts, but the flags follow the counts
         // checked in Start.
         if (MissionNumber == 10) {
             MissionNumberText.text = "Mission 10";
@@ -427,7 +426,7 @@ public class MissionsMenuControllerScript : MonoBehaviour {
                 TaskTick3.SetActive(false);
             }
         }
-        // "Mission12Task2" comes from Start at a mega headstart total of exactly 2.
+        // "Mission12Task2" comes from Start at a mega headstart total of 2 or more.
         if (MissionNumber == 12) {
             MissionNumberText.text = "Mission 12";
             TaskField1.text = "Score 20000 in one run";
@@ -515,7 +514,7 @@ public class MissionsMenuControllerScript : MonoBehaviour {
                 TaskTick3.SetActive(false);
             }
         }
-        // "Mission15Task3" comes from Start at a gift box total of exactly 4.
+        // "Mission15Task3" comes from Start at a gift box total of 4 or more.
         if (MissionNumber == 15) {
             MissionNumberText.text = "Mission 15";
             TaskField1.text = "Pick up 4 coins magnet in one run";
@@ -632,7 +631,7 @@ public class MissionsMenuControllerScript : MonoBehaviour {
                 TaskTick3.SetActive(false);
             }
         }
-        // "Mission19Task1" comes from Start at a gift box total of exactly 5.
+        // "Mission19Task1" comes from Start at a gift box total of 5 or more.
         if (MissionNumber == 19) {
             MissionNumberText.text = "Mission 19";
             TaskField1.text = "Buy 5 gift box";

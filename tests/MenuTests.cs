@@ -101,15 +101,16 @@ public class MissionsTests
 	}
 
 	[Fact]
-	public void OnlyTheExactPurchaseTotalSetsItsFlag ()
+	public void APurchaseTotalSetsTheFlagOfEveryCountItHasReached ()
 	{
 		var prefs = Play.Scene ("pref TotalPurchasedGiftBoxes 2\npref TotalPurchasedShields 2\npref TotalPurchasedMegaHeadStarts 2\n" + Menu + "wait 0\nprefs");
 
+		Assert.Contains ("Mission4Task3=1", prefs);
 		Assert.Contains ("Mission6Task3=1", prefs);
+		Assert.Contains ("Mission9Task3=1", prefs);
+		Assert.Contains ("Mission10Task1=1", prefs);
 		Assert.Contains ("Mission12Task2=1", prefs);
-		Assert.DoesNotContain ("Mission4Task3", prefs);
-		Assert.DoesNotContain ("Mission9Task3", prefs);
-		Assert.DoesNotContain ("Mission10Task1", prefs);
+		Assert.DoesNotContain ("Mission10Task2", prefs);
 	}
 
 	[Fact]
