@@ -42,18 +42,20 @@ public class Manager_Leaderboard : MonoBehaviour
                                                        }
 
                                                        mLeaderboard = leaderboard;
+
+                                                       // Compared only once the online score has arrived.
+                                                       if (FacebookScore < submitScore)
+                                                       {
+
+                                                           FacebookManager.Instance.PostScore(submitScore,
+                                                                                              () => { },
+                                                                                              reason => {  }
+                                                                                              );
+                                                       }
                                                    },
                                                    reason =>
                                                    {
                                                    });
-        }
-        if (FacebookScore < submitScore)
-        {
-
-            FacebookManager.Instance.PostScore(submitScore,
-                                               () => { },
-                                               reason => {  }
-                                               );
         }
 
 
@@ -128,6 +130,9 @@ public class Manager_Leaderboard : MonoBehaviour
         fetchingdata.text = string.Empty;
         if (mLeaderboard != null)
         {
+            // Rows from an earlier load go first, so a refresh redraws the list instead of adding to it.
+            foreach (Transform row in GameObject.Find("Panel_ScrollView").transform)
+                Destroy(row.gameObject);
             int rank = 0;
             foreach (LeaderboardEntry entry in mLeaderboard)
             {
@@ -142,7 +147,9 @@ public class Manager_Leaderboard : MonoBehaviour
                 Text[] EntryText = instantiatedEntry.GetComponentsInChildren<Text>();
                 Image imgs = instantiatedEntry.GetComponentInChildren<Image>();
 
-                imgs.sprite = Sprite.Create(entry.Picture, new Rect(0, 0, entry.Picture.width, entry.Picture.height), new Vector2(0.5f, 0.5f));
+                // An entry whose picture has failed or not yet arrived keeps the prefab's image.
+                if (entry.Picture != null)
+                    imgs.sprite = Sprite.Create(entry.Picture, new Rect(0, 0, entry.Picture.width, entry.Picture.height), new Vector2(0.5f, 0.5f));
                 EntryText[0].text = string.Empty + rank.ToString();
                 EntryText[1].text = string.Empty + entry.Name;
                 EntryText[2].text = string.Empty + entry.Score.ToString();

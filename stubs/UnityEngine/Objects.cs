@@ -26,6 +26,13 @@ namespace UnityEngine
 			return copy;
 		}
 
+		// Takes the object out of the scene at once; Unity waits for the end of the frame.
+		public static void Destroy (Object obj)
+		{
+			((GameObject)obj).transform.SetParent (null, false);
+			PlayerLoop.roots.Remove ((GameObject)obj);
+		}
+
 		public static T[] FindObjectsOfType<T> () where T : Object
 		{
 			return PlayerLoop.ActiveObjects ().SelectMany (go => new Object[] { go }.Concat (go.components)).OfType<T> ().ToArray ();
@@ -138,7 +145,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Transform : Component
+	public class Transform : Component, IEnumerable
 	{
 		internal readonly List<Transform> children = new List<Transform> ();
 		Vector3 euler;
@@ -170,6 +177,12 @@ namespace UnityEngine
 				parent.children.Add (this);
 			else
 				PlayerLoop.roots.Add (gameObject);
+		}
+
+		// The children, copied, so that a loop over them may destroy them.
+		public IEnumerator GetEnumerator ()
+		{
+			return children.ToList ().GetEnumerator ();
 		}
 
 		static float Wrap (float angle)
