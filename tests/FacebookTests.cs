@@ -85,7 +85,7 @@ public class FacebookTests
 		Assert.Contains ("Canvas/Panel_ScrollView/Entry3/Picture active sprite=64x64", listed);
 		Assert.Equal (1234, GraphScore ("111"));
 
-		Assert.Equal (1, Regex.Matches (Play.More ("click onclickReferesh\nwait 4\nshow"), "Panel_ScrollView/Entry1 active").Count);
+		Assert.Single (Regex.Matches (Play.More ("click onclickReferesh\nwait 4\nshow"), "Panel_ScrollView/Entry1 active"));
 	}
 
 	[Fact]
