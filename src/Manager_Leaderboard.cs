@@ -145,11 +145,11 @@ public class Manager_Leaderboard : MonoBehaviour
                 // The prefab needs at least three Text children, in hierarchy order rank, name,
                 // score. Its first Image receives the picture.
                 Text[] EntryText = instantiatedEntry.GetComponentsInChildren<Text>();
-                Image imgs = instantiatedEntry.GetComponentInChildren<Image>();
+                Image image = instantiatedEntry.GetComponentInChildren<Image>();
 
                 // An entry whose picture has failed or not yet arrived keeps the prefab's image.
                 if (entry.Picture != null)
-                    imgs.sprite = Sprite.Create(entry.Picture, new Rect(0, 0, entry.Picture.width, entry.Picture.height), new Vector2(0.5f, 0.5f));
+                    image.sprite = Sprite.Create(entry.Picture, new Rect(0, 0, entry.Picture.width, entry.Picture.height), new Vector2(0.5f, 0.5f));
                 EntryText[0].text = string.Empty + rank.ToString();
                 EntryText[1].text = string.Empty + entry.Name;
                 EntryText[2].text = string.Empty + entry.Score.ToString();
