@@ -366,7 +366,7 @@ public class MissionsMenuControllerScript : MonoBehaviour {
             }
         }
         // Task 1 comes from the shield total reaching 1, and task 2 from the gift box total
-        // reaching 3. The task texts state other amounts, but the flags follow the counts
+        // reaching 3. The task 1 text asks for three shields, but its flag follows the count
         // checked in Start.
         if (MissionNumber == 10) {
             MissionNumberText.text = "Mission 10";
