@@ -150,9 +150,9 @@ public class Manager_Leaderboard : MonoBehaviour
                 // An entry whose picture has failed or not yet arrived keeps the prefab's image.
                 if (entry.Picture != null)
                     image.sprite = Sprite.Create(entry.Picture, new Rect(0, 0, entry.Picture.width, entry.Picture.height), new Vector2(0.5f, 0.5f));
-                EntryText[0].text = string.Empty + rank.ToString();
-                EntryText[1].text = string.Empty + entry.Name;
-                EntryText[2].text = string.Empty + entry.Score.ToString();
+                EntryText[0].text = rank.ToString();
+                EntryText[1].text = entry.Name;
+                EntryText[2].text = entry.Score.ToString();
                 instantiatedEntry.name = "Entry" + rank;
             }
         }
